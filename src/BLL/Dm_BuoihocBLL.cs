@@ -1,0 +1,207 @@
+namespace GalnoTix.BLL
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Collections.Generic;
+    using GalnoTix;
+    using GalnoTix.Entity;
+    using GalnoTix.DAL;
+    using Common;
+    ///<summary>
+    /// Mo ta : Quan ly bang DM_Buoihoc
+    ///</summary>
+    public  class Dm_BuoihocBLL : BaseDAO
+    {
+        #region constructor
+
+        public Dm_BuoihocBLL()
+        {
+            
+        }
+        public Dm_BuoihocBLL(string strConnect): base(strConnect)
+        {
+        }
+        #endregion
+        #region methods
+        ///<summary>
+        ///Mo ta:Kiem tra du lieu
+        ///</summary>
+        public bool CheckValidData(Dm_Buoihoc objDm_Buoihoc)
+        {
+            try
+            {                
+                 if (objDm_Buoihoc.Buoihocid.Trim() =="")
+                 {
+                    Messages.ShowDialog("Mã "+ Common.Messages.Msg_Error_CheckValid);                        
+                    return false;
+                 }
+                 if (objDm_Buoihoc.Tenbuoihoc.Trim() =="")
+                 {
+                    Messages.ShowDialog("Tên "+ Common.Messages.Msg_Error_CheckValid);                        
+                    return false;
+                 }
+                 return true;
+            }
+            catch (Exception e)
+            {
+                // "throw e" restarts the stack trace here, so traces point at this line rather
+                // than the DAO.
+                throw e;
+            }
+
+        }
+
+        ///<summary>
+        ///Mo ta:Kiem tra co ton tai chua
+        ///</summary>
+        public int CheckIDExitsInDB(string strID)
+        {
+            try
+            {
+               Dm_BuoihocDAO dao = new Dm_BuoihocDAO (ConnectionString);
+               return dao.CheckIDExitsInDB(strID);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+
+        }        
+        
+        ///<summary>
+        ///Mo ta:Them moi 1 ban ghi
+        ///</summary>
+        public void Create(Dm_Buoihoc objDm_Buoihoc)
+        {
+            try
+            {
+
+                Dm_BuoihocDAO dao = new Dm_BuoihocDAO(ConnectionString);
+                dao.Create(objDm_Buoihoc);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+        ///<summary>
+        ///Mo ta:Cap nhat 1 ban ghi Dm_Buoihoc
+        ///</summary>
+        public void Update(Dm_Buoihoc objDm_Buoihoc)
+        {
+            try
+            {
+                Dm_BuoihocDAO dao = new Dm_BuoihocDAO (ConnectionString);
+                dao.Update(objDm_Buoihoc);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }     
+
+        ///<summary>
+        ///Mo ta:Them moi hoac cap nhat Dm_Buoihoc
+        ///</summary>
+        public void Create_Update(Dm_Buoihoc objDm_Buoihoc, string IsAddEdit)
+        {
+            try
+            {                
+                Dm_BuoihocDAO dao = new Dm_BuoihocDAO(ConnectionString);
+                dao.Create_Update(objDm_Buoihoc, IsAddEdit);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+        /// <summary>
+        /// Mo ta: xoa ban ghi
+        /// </summary>
+        /// <param name="objDm_Buoihoc"></param>
+        public void Delete(Dm_Buoihoc objDm_Buoihoc)
+        {
+            try
+            {
+                Dm_BuoihocDAO dao = new Dm_BuoihocDAO (ConnectionString);
+                dao.Delete(objDm_Buoihoc);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// Mo ta: xoa ban ghi
+        /// </summary>
+        /// <param name="strIDEntity"></param>
+        public void Delete(string strIDEntity)
+        {
+            try
+            {                
+                Dm_BuoihocDAO dao = new Dm_BuoihocDAO(ConnectionString);
+                dao.Delete(strIDEntity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        ///<summary>
+        ///Mo ta:Lay tat ca cac ban ghi
+        ///</summary>
+        public List<Dm_Buoihoc> SelectAllEntity(string strFilterExp)
+        {
+            try
+            {
+                Dm_BuoihocDAO dao = new Dm_BuoihocDAO(ConnectionString);
+                return dao.SelectAllEntity(strFilterExp);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }        
+
+
+        ///<summary>
+        ///Mo ta:Lay 1 ban ghi theo khoa chinh
+        ///</summary>
+        public Dm_Buoihoc SelectOnlyOneEntityByID(string strIDEntity)
+        {
+            try
+            {
+                 Dm_BuoihocDAO dao = new Dm_BuoihocDAO (ConnectionString);
+                 return dao.SelectOnlyOneEntityByID(strIDEntity);
+                
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+ 
+
+        ///<summary>
+        ///Mo ta:Worker Fill Data Grid Items In  Form.cs
+        ///</summary>
+        public DataTable Load_Items_Into_List(String strFilterExp)
+        {
+            try
+            {
+               Dm_BuoihocDAO dao = new Dm_BuoihocDAO (ConnectionString);
+               return dao.Load_Items_Into_List(strFilterExp);
+               
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        #endregion
+    }
+}
