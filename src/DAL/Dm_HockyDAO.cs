@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using Common;
 using GalnoTix.Entity;
 
@@ -14,6 +15,8 @@ namespace GalnoTix.DAL
     public class Dm_HockyDAO : BaseDAO
     {
         #region Contructors
+        protected CultureInfo cultureFrench = new CultureInfo("fr-FR");
+
         public Dm_HockyDAO() { }
 
         public Dm_HockyDAO(string strConnect) : base(strConnect) { }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Common;
+using Common;
 namespace GalnoTix.GUI
 {
     public partial class frmDuongdan : Office2007Form

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using Common;
-using BaseDAO;
 
 namespace GalnoTix.GUI
 {

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using BaseControlLib;
 using Microsoft.SqlServer.Management.Common;
 using System.IO;
-using BaseDAO;
+using static Common.BaseDAO;
 namespace GalnoTix.GUI
 {
     public partial class frmSaoluuCSDL : DevComponents.DotNetBar.Office2007Form
