@@ -182,14 +182,13 @@ namespace DevComponents.DotNetBar
     /// the others hidden.</summary>
     public class TabControl : Control, ISupportInitialize
     {
-        internal readonly FlowLayoutPanel Strip = new FlowLayoutPanel { WrapContents = false, Height = 26 };
+        internal readonly FlowLayoutPanel Strip = new FlowLayoutPanel { Dock = DockStyle.Top, WrapContents = false, Height = 30 };
         readonly ToolTip tips = new ToolTip();
         int selected = -1;
 
         public TabControl()
         {
             Tabs = new TabsCollection(this);
-            Padding = new Padding(0, Strip.Height, 0, 0); // docked panels fill the area below the strip
             Controls.Add(Strip);
         }
         public TabsCollection Tabs { get; }
@@ -215,10 +214,10 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        protected override void OnLayout(LayoutEventArgs e)
+        protected override void OnControlAdded(ControlEventArgs e)
         {
-            Strip.SetBounds(0, 0, ClientSize.Width, Strip.Height);
-            base.OnLayout(e);
+            base.OnControlAdded(e);
+            Strip.SendToBack(); // docked first, so the Fill panels take the area below it
         }
 
         public void BeginInit() { }
