@@ -29,8 +29,9 @@ namespace GalnoTix.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "galnotix-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            string before = Environment.GetEnvironmentVariable("GALNOTIX_CONFIG_DIR");
             Environment.SetEnvironmentVariable("GALNOTIX_CONFIG_DIR", dir);
-            return new Undo(() => { Environment.SetEnvironmentVariable("GALNOTIX_CONFIG_DIR", null); Directory.Delete(dir, true); });
+            return new Undo(() => { Environment.SetEnvironmentVariable("GALNOTIX_CONFIG_DIR", before); Directory.Delete(dir, true); });
         }
 
         public static T Find<T>(Control root, string name = null) where T : Control
@@ -59,7 +60,7 @@ namespace GalnoTix.Tests
 
     /// <summary>
     /// While alive, answers every message box on this thread (Yes where offered, else OK, or what
-    /// Answer says) and records its text; other modal forms go to the handler.
+    /// Answer says) and records its text; other open forms go to the handler until it takes them.
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
@@ -81,7 +82,9 @@ namespace GalnoTix.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Visible || !f.Modal || handled.Contains(f)) continue;
+                if (!f.Visible || handled.Contains(f)) continue;
+                // Marked first: a click below runs a nested message loop, in which this tick runs again.
+                handled.Add(f);
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
@@ -89,12 +92,15 @@ namespace GalnoTix.Tests
                     Texts.Add(s);
                     Button[] buttons = (Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                     DialogResult want = Answer(s);
-                    Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == want) ?? buttons.First(x => x != null);
-                    handled.Add(f);
-                    b.PerformClick();
+                    (buttons.FirstOrDefault(x => x != null && x.DialogResult == want) ?? buttons.First(x => x != null)).PerformClick();
                 }
-                else if (handler != null && handler(f))
-                    handled.Add(f);
+                else if (f is MessageBoxStyle.MessageBoxStyle_Ok)
+                {
+                    Texts.Add(string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
+                    Ui.Find<Button>(f, "btnOk").PerformClick();
+                }
+                else if (handler == null || !handler(f))
+                    handled.Remove(f);
             }
         }
 

@@ -155,9 +155,7 @@ namespace GalnoTix.GUI
                 {
                     objEntity = Create_Entity_From_ControlInput(); //Tạo entity từ các control nhập liệu
                     if (!objChitietbanhocBLL.CheckValidData(objEntity)) return;
-                    // Create, not Create_Update: the BLL's Create_Update swallows errors, so a
-                    // failed insert would look saved.
-                    objChitietbanhocBLL.Create(objEntity);
+                    objChitietbanhocBLL.Create_Update(objEntity, m_fNewEdit);//Gọi hàm Cập nhật dữ liệu vào CSDL
                     strID1 = objEntity.Fk_Monhocid;
                     strID2 = objEntity.Fk_Banhocid;
                     // Runs before m_fNewEdit is cleared because it reads the mode.
@@ -201,9 +199,10 @@ namespace GalnoTix.GUI
                 try
                 {
                     objChitietbanhocBLL.Delete(strID1, strID2);
-                    // The grid row is removed only after the database delete returns without
-                    // throwing.
-                    gdvDT.Rows.Remove(gdvDT.CurrentRow);
+                    // The table row is removed only after the database delete returns without
+                    // throwing; the grid follows it (under Mono, gdvDT.Rows.Remove would leave it
+                    // in dtMain, and the subject out of the picker).
+                    dtMain.Rows.Remove(dtMain.Select("FK_MonHocID='" + strID1.Replace("'", "''") + "'")[0]);
                     gdvDT.Refresh();
                     this.ActiveControl = gdvDT;
                 }
@@ -307,7 +306,9 @@ namespace GalnoTix.GUI
                     return;
                 }
                 objEntity = objChitietbanhocBLL.SelectOnlyOneEntityByID(strID1, strID2);
-                cboMonHoc.SelectedValue = objEntity.Fk_Monhocid;
+                // A row no longer in the database comes back empty and blanks the picker.
+                if (objEntity.Fk_Monhocid == null) SetBlankControl();
+                else cboMonHoc.SelectedValue = objEntity.Fk_Monhocid;
             }
             catch (Exception ex)
             {

@@ -20,6 +20,7 @@ namespace GalnoTix.GUI
         private ToolStripMenuItem mnuPhucHoi;
         private ToolStripMenuItem mnuDuongDan;
         private ToolStripMenuItem mnuThoat;
+        private ToolStripMenuItem mnuDanhMuc;
         private Label lblThongTin;
 
         private IContainer components = null;// Required designer variable.
@@ -43,13 +44,14 @@ namespace GalnoTix.GUI
             this.mnuPhucHoi = new ToolStripMenuItem();
             this.mnuDuongDan = new ToolStripMenuItem();
             this.mnuThoat = new ToolStripMenuItem();
+            this.mnuDanhMuc = new ToolStripMenuItem();
             this.lblThongTin = new Label();
             this.mnuMain.SuspendLayout();
             this.SuspendLayout();
             // 
             // mnuMain
             // 
-            this.mnuMain.Items.AddRange(new ToolStripItem[] { this.mnuHeThong });
+            this.mnuMain.Items.AddRange(new ToolStripItem[] { this.mnuHeThong, this.mnuDanhMuc });
             this.mnuMain.Location = new Point(0, 0);
             this.mnuMain.Name = "mnuMain";
             this.mnuMain.Size = new Size(784, 24);
@@ -97,6 +99,12 @@ namespace GalnoTix.GUI
             this.mnuThoat.Name = "mnuThoat";
             this.mnuThoat.Text = "T&hoát";
             this.mnuThoat.Click += new EventHandler(this.mnuThoat_Click);
+            // 
+            // mnuDanhMuc
+            // 
+            this.mnuDanhMuc.Name = "mnuDanhMuc";
+            this.mnuDanhMuc.Text = "&Danh mục";
+            this.mnuDanhMuc.Click += new EventHandler(this.mnuDanhMuc_Click);
             // 
             // lblThongTin
             // 
@@ -177,6 +185,12 @@ namespace GalnoTix.GUI
         private void mnuDuongDan_Click(object sender, EventArgs e)
         {
             frmDuongdan frm = new frmDuongdan();
+            frm.ShowDialog();
+        }
+
+        private void mnuDanhMuc_Click(object sender, EventArgs e)
+        {
+            frmDanhMucChung frm = new frmDanhMucChung(AppVariable.g_strConnection_GalnoTix, AppVariable.g_strConnection_VEMIS_FinanceAsset);
             frm.ShowDialog();
         }
 

@@ -514,7 +514,9 @@ namespace GalnoTix.GUI
                 }
 
                 objEntity = objMonchuyenBLL.SelectOnlyOneEntityByID(strID);
-                cboMonHoc.SelectedValue = objEntity.Fk_Monhocid;
+                // A row no longer in the database comes back empty and blanks the picker.
+                if (objEntity.Fk_Monhocid == null) cboMonHoc.SelectedIndex = -1;
+                else cboMonHoc.SelectedValue = objEntity.Fk_Monhocid;
                 txtGhiChu.Text = objEntity.Ghichu;
                 
             }
