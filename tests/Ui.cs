@@ -83,24 +83,35 @@ namespace GalnoTix.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || handled.Contains(f)) continue;
-                // Marked first: a click below runs a nested message loop, in which this tick runs again.
+                // Marked at once, and answered from the message loop rather than inside this tick: an
+                // answer may open a nested dialog, which needs this timer to tick again.
                 handled.Add(f);
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (text != null)
-                {
-                    string s = (string)text.GetValue(f);
-                    Texts.Add(s);
-                    Button[] buttons = (Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    DialogResult want = Answer(s);
-                    (buttons.FirstOrDefault(x => x != null && x.DialogResult == want) ?? buttons.First(x => x != null)).PerformClick();
-                }
-                else if (f is MessageBoxStyle.MessageBoxStyle_Ok)
-                {
-                    Texts.Add(string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
-                    Ui.Find<Button>(f, "btnOk").PerformClick();
-                }
-                else if (handler == null || !handler(f))
-                    handled.Remove(f);
+                f.BeginInvoke((Action)(() => Handle(f)));
+            }
+        }
+
+        private void Handle(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (text != null)
+            {
+                string s = (string)text.GetValue(f);
+                Texts.Add(s);
+                Button[] buttons = (Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                DialogResult want = Answer(s);
+                (buttons.FirstOrDefault(x => x != null && x.DialogResult == want) ?? buttons.First(x => x != null)).PerformClick();
+            }
+            else if (f is MessageBoxStyle.MessageBoxStyle_Ok)
+            {
+                Texts.Add(string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
+                Ui.Find<Button>(f, "btnOk").PerformClick();
+            }
+            else
+            {
+                bool taken;
+                try { taken = handler != null && handler(f); }
+                catch (Exception ex) { Texts.Add(ex.ToString()); f.Close(); taken = true; }
+                if (!taken) handled.Remove(f);
             }
         }
 
