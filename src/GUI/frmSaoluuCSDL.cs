@@ -336,9 +336,9 @@ namespace GalnoTix.GUI
         {
             try
             {
-                // Keeps the path up to and including the last backslash and drops the file name
-                // typed in the dialog. For example, D:\Bk\x.bak gives D:\Bk\.
-                txtTargetFolder.Text = dlgSaveFile.FileName.ToString().Substring(0, dlgSaveFile.FileName.ToString().LastIndexOf('\\')) + "\\";
+                // Keeps the path up to the last folder separator and drops the file name typed in
+                // the dialog. For example, D:\Bk\x.bak gives D:\Bk\.
+                txtTargetFolder.Text = dlgSaveFile.FileName.ToString().Substring(0, dlgSaveFile.FileName.ToString().LastIndexOf(Path.DirectorySeparatorChar)) + "\\";
 
                 strPrefixBackupFileName = txtTargetFolder.Text;
                 strPrefixBackupFileName += DateTime.Now.ToString("dd.MM.yyyy") + '_';

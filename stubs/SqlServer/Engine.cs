@@ -460,7 +460,8 @@ INSERT INTO __sys_objects SELECT name, 100000 + rowid, 'P', 'SQL_STORED_PROCEDUR
     string DevicePath(IList<DeviceInfo> devices, Scope sc)
     {
         var d = devices.FirstOrDefault() ?? throw new TsqlError(102, "Incorrect syntax near 'DISK'.", 15);
-        return Val.ToStr(Eval(d.PhysicalDevice, sc)) ?? "";
+        // Windows-style paths are taken as on SQL Server on Linux: a backslash separates folders.
+        return (Val.ToStr(Eval(d.PhysicalDevice, sc)) ?? "").Replace('\\', Path.DirectorySeparatorChar);
     }
 
     static string DbName(IdentifierOrValueExpression n, Func<ScalarExpression, object> eval) =>

@@ -1,6 +1,7 @@
 // Stand-in for BaseControlLib, the maker's library of base WinForms controls: plain WinForms
 // controls with the members this program calls.
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BaseControlLib
@@ -26,6 +27,11 @@ namespace BaseControlLib
         public int ModeColorRow { get; set; } = ColorRow.OFF;
         public Font FontGrid { get => DefaultCellStyle.Font ?? Font; set => DefaultCellStyle.Font = value; }
         public int RowHeight { get => RowTemplate.Height; set => RowTemplate.Height = value; }
+
+        /// <summary>The cell of a named column; the name matches in any case, as on .NET (Mono's
+        /// DataGridView matches it exactly).</summary>
+        public new DataGridViewCell this[string columnName, int rowIndex] =>
+            this[Columns.Cast<DataGridViewColumn>().First(c => string.Equals(c.Name, columnName, System.StringComparison.OrdinalIgnoreCase)).Index, rowIndex];
 
         public void SetColorRow(Color color)
         {
