@@ -24,16 +24,9 @@ namespace GalnoTix.Tests
         /// </summary>
         private static void Browse(Func<Form, bool> editor, Action<frmDanhMucChung, TreeView, DataGridView, Dialogs> body)
         {
-            Ui.Run(() =>
+            SqlServerFixture.Started(() =>
             {
-                // checkfileXML sets the globals: they are put back afterwards.
-                var globals = typeof(AppVariable).GetFields().Where(g => g.FieldType == typeof(string) && !g.IsLiteral).ToDictionary(g => g, g => g.GetValue(null));
-                AppVariable.Load_ConnectionString();
                 string cnn = AppVariable.g_strConnection_GalnoTix;
-                ThamsohethongBLL settings = new ThamsohethongBLL(cnn);
-                bool hadSettings = settings.Load_Items_Into_List("").Rows.Count > 0;
-                if (!hadSettings)
-                    settings.Create_Update(new Thamsohethong("01001001", "Trường Tiểu học Kim Đồng", "01", "2024-2025", ""), "N");
                 new Dm_DantocBLL(cnn).Create_Update(new Dm_Dantoc("BR", "Nhóm BR", "", true), "N");
                 new Dm_BanhocBLL(cnn).Create(new Dm_Banhoc("BR", "Ban BR", "", true));
                 new Dm_KhoilopBLL(cnn).Create_Update(new Dm_Khoilop("BR", "Khối BR", "", true), "N");
@@ -55,8 +48,6 @@ namespace GalnoTix.Tests
                     new Dm_DantocBLL(cnn).Delete("BR");
                     new Dm_BanhocBLL(cnn).Delete("BR");
                     new Dm_KhoilopBLL(cnn).Delete("BR");
-                    if (!hadSettings) settings.Delete("01001001");
-                    foreach (var g in globals) g.Key.SetValue(null, g.Value);
                 }
             });
         }

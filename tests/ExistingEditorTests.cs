@@ -18,40 +18,6 @@ namespace GalnoTix.Tests
     [Collection("db")]
     public class ExistingEditorTests
     {
-        /// <summary>
-        /// Runs body on a UI thread with the settings as the program has them after start (one
-        /// system parameter row, then AppVariable.checkfileXML); puts back the rows and AppVariable
-        /// values found before.
-        /// </summary>
-        private static void Started(Action body)
-        {
-            ThamsohethongBLL settings = new ThamsohethongBLL(AppVariable.g_strConnection_GalnoTix);
-            DataTable before = settings.Load_Items_Into_List("");
-            FieldInfo[] vars = typeof(AppVariable).GetFields().Where(f => f.FieldType == typeof(string) && !f.IsLiteral).ToArray();
-            object[] values = vars.Select(f => f.GetValue(null)).ToArray();
-            foreach (DataRow r in before.Rows) settings.Delete(r["DonViSuDungID"].ToString());
-            settings.Create_Update(new Thamsohethong("01001001", "Trường Tiểu học Kim Đồng", "01", "2024-2025", "127.0.0.1"), "N");
-            try
-            {
-                Ui.Run(() =>
-                {
-                    using (Dialogs d = new Dialogs())
-                    {
-                        Assert.True(AppVariable.checkfileXML());
-                        Assert.Empty(d.Texts);
-                    }
-                    body();
-                });
-            }
-            finally
-            {
-                settings.Delete("01001001");
-                foreach (DataRow r in before.Rows)
-                    settings.Create_Update(new Thamsohethong(r["DonViSuDungID"].ToString(), r["TenDonViSuDung"].ToString(), r["HocKyID"].ToString(), r["NamHocID"].ToString(), r["MayChu"].ToString()), "N");
-                for (int i = 0; i < vars.Length; i++) vars[i].SetValue(null, values[i]);
-            }
-        }
-
         /// <summary>Moves the focus, as Tab or a click does (the box left runs its Leave).</summary>
         private static void Focus(Editor e, string next)
         {
@@ -65,7 +31,7 @@ namespace GalnoTix.Tests
         [InlineData("frmPhuongXa", "Dm_PhuongxaBLL", "001", "Phuongxaid", "00004", "fk_quanhuyenid='001'")]
         public void AdministrativeEditorsEditSeededRows(string form, string bll, string parent, string key, string code, string filter)
         {
-            Started(() =>
+            SqlServerFixture.Started(() =>
             {
                 using (Editor e = parent == null ? new Editor(form, bll) : new Editor(form, bll, parent))
                 {
@@ -186,7 +152,7 @@ namespace GalnoTix.Tests
             string sql = "SELECT Ngaybatdau, Ngayketthuc FROM DM_DuLieuHocKy WHERE Fk_Hockyid = '02' AND Fk_Namhocid = '2024-2025'";
             try
             {
-                Started(() =>
+                SqlServerFixture.Started(() =>
                 {
                     using (Editor e = new Editor("frmHocKy", "Dm_HockyBLL"))
                     {
@@ -256,7 +222,7 @@ namespace GalnoTix.Tests
             subjects.Create_Update(new Dm_Monhoc("EM", "Môn thử", "", true), "N");
             try
             {
-                Started(() =>
+                SqlServerFixture.Started(() =>
                 {
                     using (Editor e = new Editor("frmMonHocKhoiLop", "Dm_MonhockhoilopBLL", "EK"))
                     {

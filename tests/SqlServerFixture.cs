@@ -1,10 +1,14 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using GalnoTix.BLL;
+using GalnoTix.Entity;
 using Xunit;
 
 namespace GalnoTix.Tests
@@ -53,6 +57,40 @@ namespace GalnoTix.Tests
         public string ConnectionString(string database, string password = Password)
         {
             return "Data Source=" + Server + ";Initial Catalog=" + database + ";User ID=" + Login + ";Password=" + password;
+        }
+
+        /// <summary>
+        /// Runs body on a UI thread with the settings as the program has them after start (one
+        /// system parameter row, then AppVariable.checkfileXML); puts back the rows and AppVariable
+        /// values found before.
+        /// </summary>
+        public static void Started(Action body)
+        {
+            ThamsohethongBLL settings = new ThamsohethongBLL(AppVariable.g_strConnection_GalnoTix);
+            DataTable before = settings.Load_Items_Into_List("");
+            FieldInfo[] vars = typeof(AppVariable).GetFields().Where(f => f.FieldType == typeof(string) && !f.IsLiteral).ToArray();
+            object[] values = vars.Select(f => f.GetValue(null)).ToArray();
+            foreach (DataRow r in before.Rows) settings.Delete(r["DonViSuDungID"].ToString());
+            settings.Create_Update(new Thamsohethong("01001001", "Trường Tiểu học Kim Đồng", "01", "2024-2025", "127.0.0.1"), "N");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (Dialogs d = new Dialogs())
+                    {
+                        Assert.True(AppVariable.checkfileXML());
+                        Assert.Empty(d.Texts);
+                    }
+                    body();
+                });
+            }
+            finally
+            {
+                settings.Delete("01001001");
+                foreach (DataRow r in before.Rows)
+                    settings.Create_Update(new Thamsohethong(r["DonViSuDungID"].ToString(), r["TenDonViSuDung"].ToString(), r["HocKyID"].ToString(), r["NamHocID"].ToString(), r["MayChu"].ToString()), "N");
+                for (int i = 0; i < vars.Length; i++) vars[i].SetValue(null, values[i]);
+            }
         }
 
         private static string NewDir(string prefix)
