@@ -103,8 +103,8 @@ namespace Common
         }
 
         /// <summary>
-        /// Does nothing: the maker's version reads per-form settings from tables that this
-        /// program's schema does not have, and nothing in the program reads its result.
+        /// Does nothing: no table of this program's schema holds per-form settings, and nothing in
+        /// the program reads a result of it.
         /// </summary>
         public static void Load_Config_FormSelected(BLL.Sys_MenuBLL objMenuBLL)
         {
