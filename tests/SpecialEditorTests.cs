@@ -74,7 +74,8 @@ namespace GalnoTix.Tests
         [Fact]
         public void MonChuyen_AddPickedSubjectRefuseDuplicateEditDelete()
         {
-            Subjects("SEA");
+            // SE0 comes first in the list, so a box that falls back to its first row is seen.
+            Subjects("SE0", "SEA");
             try
             {
                 Ui.Run(() =>
@@ -88,6 +89,15 @@ namespace GalnoTix.Tests
                         e.Click("btnLuu");
                         e.NoErrors();
                         Assert.Equal("Môn SEA", e.Row("FK_MonHocID", "SEA")["TenMonHoc"].ToString());
+
+                        // With no subject chosen after a save, the form's blank-code check refuses it.
+                        int count = e.Rows().Rows.Count;
+                        e.Click("btnMoi");
+                        e.Click("btnLuu");
+                        Assert.Equal("Mã " + Common.Messages.Msg_Error_CheckValid, e.Dialogs.Texts.Single());
+                        e.Dialogs.Texts.Clear();
+                        Assert.Equal(count, e.Rows().Rows.Count);
+                        e.Click("btnBoQua");
 
                         e.Click("btnMoi");
                         cbo.SelectedValue = "SEA";
@@ -110,7 +120,7 @@ namespace GalnoTix.Tests
                     }
                 });
             }
-            finally { RemoveSubjects("SEA"); }
+            finally { RemoveSubjects("SE0", "SEA"); }
         }
 
         [Fact]

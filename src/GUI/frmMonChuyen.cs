@@ -294,6 +294,9 @@ namespace GalnoTix.GUI
 
         private void SetBlankControl()
         {
+            // Twice: under Mono the first moves the bound list back to its first row, which the box
+            // then selects again; the second leaves it empty.
+            cboMonHoc.SelectedIndex = -1;
             cboMonHoc.SelectedIndex = -1;
             txtGhiChu.Text = "";
 
