@@ -97,8 +97,9 @@ namespace GalnoTix.BLL
                 GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_ChitietbanhocDAO = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
                 objDm_ChitietbanhocDAO.Create_Update(objDm_Chitietbanhoc,IsAddEdit);
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                throw (ex);
             }
         }
 
