@@ -103,8 +103,8 @@ namespace GalnoTix.BLL
         }
 
         /// <summary>
-        /// Unlike the other methods, any exception from the data layer is caught here and not
-        /// passed on, so callers get no sign of whether the save happened.
+        /// Like the other methods, any exception from the data layer is passed on to the caller,
+        /// so callers can tell whether the save happened.
         /// </summary>
         public void Create_Update(Dm_Monhockhoilop objDm_Monhockhoilop,string _isAddEdit)
         {
@@ -113,8 +113,9 @@ namespace GalnoTix.BLL
             {
                 objDm_MonhockhoilopDB.Create_Update(objDm_Monhockhoilop ,_isAddEdit);
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                throw exc;
             }
         }
 
