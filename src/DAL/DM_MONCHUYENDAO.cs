@@ -318,6 +318,12 @@ namespace GalnoTix.DAL
                     conn.Open();
                     da.Fill(dt);
 
+                    if (!String.IsNullOrEmpty(strFilterExp))
+                    {
+                        dt.DefaultView.RowFilter = strFilterExp;
+                        return dt.DefaultView.ToTable("LOADDATA");
+                    }
+
                     return dt;
                 }
             }
