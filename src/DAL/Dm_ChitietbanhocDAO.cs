@@ -120,8 +120,7 @@ using Common;
         }
 
         /// <summary>
-        /// Sends only the subject id, so which rows go depends on how the procedure treats the
-        /// missing track id.
+        /// Deletes by the full composite key taken from the entity: subject id and track id.
         /// </summary>
         public void Delete(Dm_Chitietbanhoc objDm_Chitietbanhoc)
         {
@@ -132,6 +131,7 @@ using Common;
                     SqlCommand cmd = new SqlCommand("sp_Dm_Chitietbanhoc_Del", conn);
                     cmd.CommandType = CommandType.StoredProcedure;
                   cmd.Parameters.Add("@Fk_Monhocid", SqlDbType.VarChar).Value = objDm_Chitietbanhoc.Fk_Monhocid;      
+                    cmd.Parameters.Add("@Fk_Banhocid", SqlDbType.VarChar).Value = objDm_Chitietbanhoc.Fk_Banhocid;
                     conn.Open();
                     cmd.ExecuteNonQuery();
                  }
