@@ -118,7 +118,7 @@ namespace GalnoTix.DAL
                 objDm_Hanhkiemtieuhoc.Hanhkiemtieuhocid = reader["Hanhkiemtieuhocid"].ToString();
                 objDm_Hanhkiemtieuhoc.Tenhanhkiemtieuhoc = reader["Tenhanhkiemtieuhoc"].ToString();
                 objDm_Hanhkiemtieuhoc.Ghichu = reader["Ghichu"].ToString();
-                objDm_Hanhkiemtieuhoc.Ischangeable = Convert.ToBoolean(reader["Ischangeable"]);
+                objDm_Hanhkiemtieuhoc.Ischangeable = reader["Ischangeable"] != DBNull.Value && Convert.ToBoolean(reader["Ischangeable"]);
              
                 return objDm_Hanhkiemtieuhoc;
             }
