@@ -150,9 +150,9 @@ namespace GalnoTix.DAL
                 {
                     SqlCommand objSqlCommand = new SqlCommand("sp_Dm_Quanhuyen_Del", objSqlConnect);
                     objSqlCommand.CommandType = CommandType.StoredProcedure;
-                    // Only @Fk_Tinhid is sent from the object; Quanhuyenid is not passed in this
-                    // overload.
+                    // Both parts of the key are sent from the object.
                     objSqlCommand.Parameters.Add("@Fk_Tinhid", SqlDbType.VarChar).Value = objDm_Quanhuyen.Fk_Tinhid;
+                    objSqlCommand.Parameters.Add("@Quanhuyenid", SqlDbType.VarChar).Value = objDm_Quanhuyen.Quanhuyenid;
                     objSqlConnect.Open();
                     objSqlCommand.ExecuteNonQuery();
                 }
