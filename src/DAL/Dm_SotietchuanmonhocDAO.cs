@@ -176,6 +176,7 @@ namespace GalnoTix.DAL
                     cmd = new SqlCommand("sp_Dm_Sotietchuanmonhoc_Del", cnn);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.Add("@Fk_Monhocid", SqlDbType.VarChar).Value = objDm_Sotietchuanmonhoc.Fk_Monhocid;
+                    cmd.Parameters.Add("@Fk_Khoilopid", SqlDbType.VarChar).Value = objDm_Sotietchuanmonhoc.Fk_Khoilopid;
                     cnn.Open();
                     cmd.ExecuteNonQuery();
                 }
