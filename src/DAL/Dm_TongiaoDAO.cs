@@ -33,10 +33,10 @@ namespace GalnoTix.DAL
                     cmd.CommandType = CommandType.StoredProcedure;
                     // A null property value makes the parameter Value null, and ADO.NET then sends
                     // no value, so the procedure fails or falls back to its own default rather
-                    // than storing NULL.
+                    // than storing NULL; the note is therefore sent as DBNull when it is null.
                     cmd.Parameters.Add("@Tongiaoid", SqlDbType.VarChar).Value = objDm_Tongiao.Tongiaoid;
                     cmd.Parameters.Add("@Tentongiao", SqlDbType.NVarChar).Value = objDm_Tongiao.Tentongiao;
-                    cmd.Parameters.Add("@Ghichu", SqlDbType.NVarChar).Value = objDm_Tongiao.Ghichu;
+                    cmd.Parameters.Add("@Ghichu", SqlDbType.NVarChar).Value = (object)objDm_Tongiao.Ghichu ?? DBNull.Value;
                     cmd.Parameters.Add("@Ischangeable", SqlDbType.Bit).Value = objDm_Tongiao.Ischangeable;
                     conn.Open();
                     cmd.ExecuteNonQuery();
@@ -64,7 +64,7 @@ namespace GalnoTix.DAL
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.Add("@Tongiaoid", SqlDbType.VarChar).Value = objDm_Tongiao.Tongiaoid;
                     cmd.Parameters.Add("@Tentongiao", SqlDbType.NVarChar).Value = objDm_Tongiao.Tentongiao;
-                    cmd.Parameters.Add("@Ghichu", SqlDbType.NVarChar).Value = objDm_Tongiao.Ghichu;
+                    cmd.Parameters.Add("@Ghichu", SqlDbType.NVarChar).Value = (object)objDm_Tongiao.Ghichu ?? DBNull.Value;
                     cmd.Parameters.Add("@Ischangeable", SqlDbType.Bit).Value = objDm_Tongiao.Ischangeable;
                     conn.Open();
                     cmd.ExecuteNonQuery();
@@ -92,7 +92,7 @@ namespace GalnoTix.DAL
                     cmd.Parameters.Add("@flag", SqlDbType.Char, 1).Value = IsAddEdit;
                     cmd.Parameters.Add("@Tongiaoid", SqlDbType.VarChar).Value = objDm_Tongiao.Tongiaoid;
                     cmd.Parameters.Add("@Tentongiao", SqlDbType.NVarChar).Value = objDm_Tongiao.Tentongiao;
-                    cmd.Parameters.Add("@Ghichu", SqlDbType.NVarChar).Value = objDm_Tongiao.Ghichu;
+                    cmd.Parameters.Add("@Ghichu", SqlDbType.NVarChar).Value = (object)objDm_Tongiao.Ghichu ?? DBNull.Value;
                     cmd.Parameters.Add("@Ischangeable", SqlDbType.Bit).Value = objDm_Tongiao.Ischangeable;
                     conn.Open();
                     cmd.ExecuteNonQuery();
