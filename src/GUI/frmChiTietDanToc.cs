@@ -358,6 +358,7 @@ namespace GalnoTix.GUI
         private bool Check_IsChangeAble(string Id)
         {
             DataRow[] rowArr = dtMain.Select("ChiTietDanTocID='" + Id + "'");
+            if (rowArr.Length == 0) return false;
             if (rowArr[0]["Ischangeable"].ToString() == "True") return true;
             else return false;
         }
