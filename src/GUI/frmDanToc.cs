@@ -650,6 +650,7 @@ namespace GalnoTix.GUI
         private bool Check_IsChangeAble(string Id)
         {
             DataRow[] rowlst = this.dtMain.Select("DanTocID='" + Id + "'");
+            if (rowlst.Length == 0) return false;
             // This compares against bool.ToString(), so a stored true reads "True". Any other
             // value, including DBNull, counts as locked.
             if (rowlst[0]["Ischangeable"].ToString() == "True")
@@ -701,7 +702,9 @@ namespace GalnoTix.GUI
                             }
                         }
                     }
-                    if (bcheck == false)
+                    if (dtdantoc.Rows.Count == 0)
+                        strdantoc = "01";
+                    else if (bcheck == false)
                     {
                         if (Convert.ToInt32(dtdantoc.Rows[dtdantoc.Rows.Count - 1][0].ToString()) < 9)
                         {
