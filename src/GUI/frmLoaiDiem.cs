@@ -160,6 +160,10 @@ namespace GalnoTix.GUI
 					this.objLoaidiemBLL.Delete(this.m_sCurrentID);
 					// The row is removed from the grid instead of reloading from the database.
 					this.gdvDT.Rows.Remove(this.gdvDT.CurrentRow);
+					if (this.gdvDT.RowCount == 0)
+					{
+						this.m_sCurrentID = "";
+					}
 					this.gdvDT.Refresh();
 					base.ActiveControl = this.gdvDT;
 				}
@@ -212,6 +216,7 @@ namespace GalnoTix.GUI
 		{
 			this.m_fNewEdit = "";
 			this.SetEnabledControl(false);
+			this.DisplayEntity(this.m_sCurrentID);
 			base.ActiveControl = this.gdvDT;
 			this.gdvDT.Refresh();
 		}
