@@ -191,6 +191,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";
             SetEnabledControl(false);
+            DisplayEntity(m_sCurrentID);
             this.ActiveControl = gdvDT;
             gdvDT.Refresh();
         }
@@ -323,8 +324,8 @@ namespace GalnoTix.GUI
         {
             DataRow[] drs = dtMain.Select("Lydothoihocid='" + Id.Replace("'", "''") + "'");
             // Boolean.ToString yields "True", so only a stored true counts as changeable. A false
-            // or DBNull value locks the row. The id must already be in dtMain, since drs[0] is
-            // read without a length check.
+            // or DBNull value locks the row, as does an id that is no longer in dtMain.
+            if (drs.Length == 0) return false;
             if (drs[0]["Ischangeable"].ToString() == "True") return true;
             return false;
         }
