@@ -614,8 +614,10 @@ namespace GalnoTix.GUI
         private bool Check_IsChangeAble(string Id)
         {
             DataRow[] arrInfor = dtMain.Select("Nganhhocid='" + Id.Replace("'", "''") + "'");
-            // The column is boolean, so ToString() gives "True" or "False". The code must exist in
-            // dtMain, because the first match is read without a length check.
+            // The column is boolean, so ToString() gives "True" or "False". A code missing from
+            // dtMain is treated as not changeable.
+            if (arrInfor.Length == 0)
+                return false;
             if (arrInfor[0]["Ischangeable"].ToString() == "True")
                 return true;
             return false;
