@@ -241,8 +241,8 @@ namespace GalnoTix.GUI
         //Nhấn nút Bỏ qua
         private void btnBoQua_Click(object sender, EventArgs e)
         {
-            // The textboxes keep whatever was typed. They are refilled only when RowEnter fires
-            // again.
+            // The textboxes are refilled from the selected record, discarding whatever was typed.
+            DisplayEntity(m_sCurrentID);
             strNewEdit = ""; //Xóa chế độ New- Update
             SetEnabledControl(false);
             this.ActiveControl = gdvDT;
@@ -387,9 +387,9 @@ namespace GalnoTix.GUI
         private bool Check_IsChangeAble(string Id)
         {
             DataRow[] objRow = dtMain.Select("Nguongochocsinhid='" + Id.Replace("'", "''") + "'");
-            // Reads the first match without a length check. Callers return early on an empty
-            // m_sCurrentID, which is set only from grid rows. A row counts as changeable only when
+            // A code no longer in the table is not changeable. A row counts as changeable only when
             // its value prints as "True".
+            if (objRow.Length == 0) return false;
             if (objRow[0]["Ischangeable"].ToString() == "True") return true;
             else return false;
         }
