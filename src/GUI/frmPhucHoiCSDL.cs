@@ -127,6 +127,21 @@ namespace GalnoTix.GUI
             }
         }
 
+        /// <summary>
+        /// Returns the longest selected name found in the backup's file name, or null when none is.
+        /// </summary>
+        private string FindModuleForBackup(string strBackupPath)
+        {
+            string strFileName = Path.GetFileName(strBackupPath);
+            string strMatch = null;
+            foreach (string strModule in lsModuleNames)
+            {
+                if (strFileName.IndexOf(strModule) >= 0 && (strMatch == null || strModule.Length > strMatch.Length))
+                    strMatch = strModule;
+            }
+            return strMatch;
+        }
+
         private void frmPhucHoiCSDL_Load(object sender, EventArgs e)
         {
             try
@@ -363,10 +378,10 @@ namespace GalnoTix.GUI
                                 // This is a plain substring test on the full path of the backup
                                 // file. For example "D:\Bak\VEMIS_Student.bak" matches
                                 // VEMIS_Student at position 7. A match at position 0 is ignored.
-                                // One file can also match several selected names, and each match
-                                // is restored from that same file.
+                                // A file is restored only into the longest selected name found
+                                // in its file name.
                                 index = arrayBackupDBFilename[i].IndexOf(lsModuleNames[j].ToString());
-                                if (index > 0)
+                                if (index > 0 && lsModuleNames[j].ToString() == FindModuleForBackup(arrayBackupDBFilename[i]))
                                 {
                                     // Connections to the target database are locked before the
                                     // restore. A restore that replaces a database needs it free of
@@ -463,7 +478,7 @@ namespace GalnoTix.GUI
                             for (int j = 0; j < lsModuleNames.Count; j++)
                             {
                                 index = arrayBackupDBFilename[i].IndexOf(lsModuleNames[j].ToString());
-                                if (index > 0)
+                                if (index > 0 && lsModuleNames[j].ToString() == FindModuleForBackup(arrayBackupDBFilename[i]))
                                 {
                                     CommonTable.KhoaKetNoiCSDL(lsModuleNames[j].ToString());
 
