@@ -616,7 +616,7 @@ namespace GalnoTix.GUI
 
             m_fNewEdit = "E";
             SetEnabledControl(true);
-            this.ActiveControl = this.txtMaHuyen;
+            this.ActiveControl = this.txtTen;
         }
 
         /// <summary>
@@ -686,8 +686,8 @@ namespace GalnoTix.GUI
                 drv["Vungdialyid"] = txtMaVungDL.Text.Trim();
                 drv["Khokhan"] = ckbKhoKhan.Checked;
                 drv["Biengioi"] = ckbBienGioi.Checked;
-                // The coefficient is written exactly as typed, not rounded as it is at load time.
-                drv["Hspckvuc"] = txtHeSoPhuCapKV.Text.Trim();
+                // The coefficient is the value just saved, not rounded as it is at load time.
+                drv["Hspckvuc"] = objEntity.Hspckvuc;
                 if (m_fNewEdit == "N") dtMain.Rows.Add(drv);
                 // AcceptChanges marks the row unchanged, so dtMain holds no pending edits of its
                 // own after a save.
@@ -730,7 +730,7 @@ namespace GalnoTix.GUI
                 ett.Vungdialyid = txtMaVungDL.Text.Trim();
                 ett.Khokhan = ckbKhoKhan.Checked;
                 ett.Biengioi = ckbBienGioi.Checked;
-                ett.Hspckvuc = (float)Convert.ToDouble(txtHeSoPhuCapKV.Text.Trim());
+                ett.Hspckvuc = (float)Convert.ToDouble(txtHeSoPhuCapKV.Text.Trim().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 return ett;
             }
             catch (Exception ex)
