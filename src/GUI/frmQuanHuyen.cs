@@ -241,8 +241,8 @@ namespace GalnoTix.GUI
             {
                 Dm_Quanhuyen objEntity = new Dm_Quanhuyen();
 
-                // The only caller passes the same trimmed text box values, so both branches
-                // currently produce the same keys.
+                // When adding, the keys come from the text boxes; otherwise they are the keys of
+                // the row being edited, so the update targets that row.
                 if (m_fNewEdit == "N")
                 {
                     objEntity.Fk_Tinhid = txtMaTinh.Text.Trim();
@@ -250,8 +250,8 @@ namespace GalnoTix.GUI
                 }
                 else
                 {
-                    objEntity.Fk_Tinhid = MaTinh;
-                    objEntity.Quanhuyenid = MaHuyen;
+                    objEntity.Fk_Tinhid = strMaTinh;
+                    objEntity.Quanhuyenid = m_sCurrentID;
                 }
                 objEntity.Tenquanhuyen = txtTen.Text.Trim();
                 objEntity.Tenquanhuyen_Vt = txtTenVT.Text.Trim();
