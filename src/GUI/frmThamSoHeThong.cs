@@ -437,9 +437,9 @@ namespace GalnoTix.GUI
                 MessageBox.Show("Phần mềm V.EMIS chỉ dùng cho cấp trường, không phù hợp với đơn vị mới được chọn là cấp Phòng/Sở GD-ĐT.", "Cảnh báo", MessageBoxButtons.OK);
                 return;
             }
-            // Compares the raw text while MaDonViHienTai was trimmed, so surrounding spaces alone
-            // count as a unit change and bring up the erase prompt.
-            if (txtMaDonVi.Text != MaDonViHienTai)
+            // Compares the trimmed text with MaDonViHienTai, which was also trimmed, so surrounding
+            // spaces alone do not count as a unit change.
+            if (txtMaDonVi.Text.Trim() != MaDonViHienTai)
                 if (MessageBox.Show("Thay đổi đơn vị sử dụng toàn bộ cơ sở dữ liệu các phân hệ hiện hành sẽ bị xóa, tiếp tục?", "Cảnh báo", MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
             try
@@ -449,7 +449,7 @@ namespace GalnoTix.GUI
                 // an error. CheckValidData then receives that null.
                 if (objThamSoHeThongBLL.CheckValidData(objEntity) == false)
                     return;
-                if (txtMaDonVi.Text != MaDonViHienTai)
+                if (txtMaDonVi.Text.Trim() != MaDonViHienTai)
                 {
                     // Runs the "Delete_DataBase" stored procedure on the student connection before
                     // the new settings row is written, so the erase happens first. If
