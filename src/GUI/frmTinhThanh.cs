@@ -460,6 +460,7 @@ namespace GalnoTix.GUI
             //--------------------
             m_fNewEdit = "";
             SetEnabledControl(false);
+            DisplayEntity(m_sCurrentID);
             //--------------------
             this.ActiveControl = gdvDT;
             //--------------------
