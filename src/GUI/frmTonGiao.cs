@@ -435,6 +435,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";
             SetEnabledControl(false);
+            Display_Entity(m_sCurrentID);
             this.ActiveControl = gdvDT;
             gdvDT.Refresh();
         }
@@ -610,8 +611,7 @@ namespace GalnoTix.GUI
         /// Picks the lowest free numeric code. The query sorts by the numeric value, so "10" comes
         /// after "9". The loop compares each pair of neighbours and takes the first gap; codes
         /// 1,2,4 give 3. With no gap, the last code plus one is used, so 1,2,3 give 4. With no rows
-        /// at all, the last-row index is -1 and the catch shows the error, leaving strtongiao
-        /// unchanged.
+        /// at all, the first code is 1.
         /// </summary>
         void xulyma()
         {
@@ -639,7 +639,9 @@ namespace GalnoTix.GUI
                             break;
                         }
                     }
-                    if (!ck)
+                    if (dttongiao.Rows.Count == 0)
+                        strtongiao = "1";
+                    else if (!ck)
                     {
                         strtongiao =
                             Convert.ToString(Convert.ToInt32(dttongiao.Rows[dttongiao.Rows.Count - 1][0].ToString()) + 1);
