@@ -49,6 +49,7 @@ namespace GalnoTix
                 frmLogin.strModuleName = NAME_GALNOTIX;
                 // Login may already be authenticated from args, in which case its form is not
                 // shown.
+                bool bArgsLogin = frmLogin.bAuthentication;
                 if (!frmLogin.bAuthentication)
                     Application.Run(frmLogin);
 
@@ -59,8 +60,9 @@ namespace GalnoTix
                     if (!result)
                         return;
 
-                    // A first argument marks a launcher start and is taken as the user name.
-                    if (args.Length > 0)
+                    // A first argument that authenticated the login marks a launcher start and is
+                    // taken as the user name.
+                    if (bArgsLogin && args.Length > 0)
                     {
                         AppVariable.g_strKieuDangNhap = "Đăng nhập qua VEMIS_Launcher";
                         AppVariable.g_strUsername = args[0].ToString();
