@@ -176,6 +176,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";
             SetEnabledControl(false);
+            DisplayEntity(strID1, strID2);
             ActiveControl = gdvDT;
             gdvDT.Refresh();
         }

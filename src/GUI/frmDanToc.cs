@@ -444,6 +444,7 @@ namespace GalnoTix.GUI
         {
             this.m_fNewEdit = "";
             this.SetEnabledControl(false);
+            this.DisplayEntity(this.m_sCurrentID);
             this.ActiveControl = this.gdvDT;
             this.gdvDT.Refresh();
         }

@@ -280,6 +280,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";
             SetEnabledControl(false);
+            DisplayEntity(strID1, strID2);
             this.ActiveControl = gdvDT;
             gdvDT.Refresh();
             btChonTongKet.Visible = false;

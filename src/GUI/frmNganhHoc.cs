@@ -466,6 +466,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";
             SetEnabledControl(false);
+            DisplayEntity(m_sCurrentID);
             this.ActiveControl = gdvDT;
             gdvDT.Refresh();
         

@@ -600,6 +600,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";
             SetEnabledControl(false);
+            DisplayEntity(strMaTinh, strMaHuyen, m_sCurrentID);
             this.ActiveControl = gdvDT;
             gdvDT.Refresh();
         }

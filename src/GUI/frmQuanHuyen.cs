@@ -160,6 +160,7 @@ namespace GalnoTix.GUI
         {
             m_fNewEdit = "";            
             SetEnabledControl(false);
+            DisplayEntity(strMaTinh, m_sCurrentID);
             this.ActiveControl = gdvDT;
             gdvDT.Refresh();
         }
