@@ -874,6 +874,7 @@ namespace GalnoTix.GUI
         private bool Check_IsChangeAble(string Id)
         {
             DataRow[] myRow = dtMainHK.Select("Hockyid='" + Id + "'");
+            if (myRow.Length == 0) return false;
             if (myRow[0]["Ischangeable"].ToString() == "True")
                 return true;
             else return false;

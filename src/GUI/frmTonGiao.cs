@@ -494,8 +494,8 @@ namespace GalnoTix.GUI
         {
             var objrow = dtMain.Select("TonGiaoID='" + Id + "'");
             // The check passes only when the value's text is "True". A null or DBNull value is
-            // treated as locked. The caller must pass an ID that exists in dtMain, because
-            // objrow[0] throws otherwise.
+            // treated as locked, as is an ID that is no longer in dtMain.
+            if (objrow.Length == 0) return false;
             if (objrow[0]["Ischangeable"].ToString() == "True") return true;
             return false;
         }
