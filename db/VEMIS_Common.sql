@@ -2268,8 +2268,4 @@ INSERT INTO Dm_Namhoc (NamHocID, Tennamhoc, Ghichu, Ischangeable) VALUES ('2024-
 INSERT INTO Dm_Hocky (HocKyID, Tenhocky, Ghichu, Ischangeable) VALUES
 ('01', N'Học kỳ I', N'', 1),
 ('02', N'Học kỳ II', N'', 1)
--- One ethnic group and one religion: frmDanToc and frmTonGiao number a new code from the existing
--- ones (highest plus one) and cannot number the first.
-INSERT INTO Dm_Dantoc (DanTocID, Tendantoc, Ghichu, Ischangeable) VALUES ('01', N'Kinh', N'', 1)
-INSERT INTO Dm_Tongiao (TonGiaoID, Tentongiao, Ghichu, Ischangeable) VALUES ('01', N'Không', N'', 1)
 GO
