@@ -85,8 +85,8 @@ namespace GalnoTix.Tests
             return DateTime.Now.ToString("dd.MM.yyyy") + "_" + database + ".bak";
         }
 
-        /// <summary>Chooses the .bak file, checks the database and restores it through the restore form; returns the dialog texts.</summary>
-        private static List<string> Restore(string bak, string database)
+        /// <summary>Chooses the .bak file, checks the databases and restores through the restore form; returns the dialog texts.</summary>
+        private static List<string> Restore(string bak, params string[] databases)
         {
             List<string> texts = null;
             Ui.Run(() =>
@@ -96,7 +96,7 @@ namespace GalnoTix.Tests
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Ui.Find<TreeView>(frm, "trvModules").Nodes[0].Nodes[database].Checked = true;
+                    foreach (string name in databases) Ui.Find<TreeView>(frm, "trvModules").Nodes[0].Nodes[name].Checked = true;
                     Click(frm, "btnBackupDBFolder");
                     Click(frm, "btnRestore");
                     texts = d.Texts;
@@ -125,7 +125,11 @@ namespace GalnoTix.Tests
             bll.Create_Update(row, "E");
             try
             {
-                List<string> texts = Restore(Path.Combine(folder, BakName("VEMIS_Common")), "VEMIS_Common");
+                // The file lies in a folder named after another ticked database, which it must not replace.
+                string bak = Path.Combine(folder, "VEMIS_Student", BakName("VEMIS_Common"));
+                Directory.CreateDirectory(Path.GetDirectoryName(bak));
+                File.Move(Path.Combine(folder, BakName("VEMIS_Common")), bak);
+                List<string> texts = Restore(bak, "VEMIS_Common", "VEMIS_Student");
                 Assert.Equal(new[] { "Phục hồi thành công cơ sở dữ liệu: VEMIS_Common, " }, texts);
                 Assert.Equal(name, bll.SelectOnlyOneEntityByID("79").Tentinh);
             }

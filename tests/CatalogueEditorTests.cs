@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace GalnoTix.Tests
@@ -40,6 +41,10 @@ namespace GalnoTix.Tests
                     e.Click("btnBoQua");
 
                     e.Select(key, code);
+                    e.Click("btnSua");
+                    e.Type("txtTen", "Bỏ qua");
+                    e.Click("btnBoQua");
+                    Assert.Equal("Tên thử", e.Get<TextBox>("txtTen").Text);
                     e.Click("btnSua");
                     e.Type("txtTen", "Tên đã sửa");
                     e.Click("btnLuu");

@@ -40,6 +40,7 @@ namespace GalnoTix.Tests
                     e.Click("btnSua");
                     e.Type("txtMaVungDL", "99");
                     e.Click("btnBoQua");
+                    Assert.Equal(before, e.Get<TextBox>("txtMaVungDL").Text);
                     Assert.Equal(before, e.Row(key, code, filter)["Vungdialyid"].ToString());
 
                     e.Click("btnSua");
@@ -59,17 +60,44 @@ namespace GalnoTix.Tests
             });
         }
 
-        /// <summary>New codes are numbered by the form: Mới proposes the next free one.</summary>
+        /// <summary>frmPhuongXa: the area allowance coefficient takes a comma or a period as its decimal sign.</summary>
+        [Fact]
+        public void WardCoefficientTakesEitherDecimalSign()
+        {
+            SqlServerFixture.Started(() =>
+            {
+                using (Editor e = new Editor("frmPhuongXa", "Dm_PhuongxaBLL", "001"))
+                {
+                    foreach (string typed in new[] { "1,5", "1.5", "0" })
+                    {
+                        e.Select("Phuongxaid", "00004");
+                        e.Click("btnSua");
+                        e.Type("txtHeSoPhuCapKV", typed);
+                        e.Click("btnLuu");
+                        e.NoErrors();
+                        Assert.Equal(typed == "0" ? 0 : 1.5, Convert.ToDouble(e.Row("Phuongxaid", "00004", "fk_quanhuyenid='001'")["Hspckvuc"]));
+                    }
+                }
+            });
+        }
+
+        /// <summary>New codes are numbered by the form: Mới proposes the next free one, the first on an empty table.</summary>
         [Theory]
-        [InlineData("frmDanToc", "Dm_DantocBLL", "DanTocID", "Tendantoc")]
-        [InlineData("frmTonGiao", "Dm_TongiaoBLL", "TonGiaoID", "Tentongiao")]
-        public void AutoNumberedEditors(string form, string bll, string key, string name)
+        [InlineData("frmDanToc", "Dm_DantocBLL", "DanTocID", "Tendantoc", "01")]
+        [InlineData("frmTonGiao", "Dm_TongiaoBLL", "TonGiaoID", "Tentongiao", "1")]
+        public void AutoNumberedEditors(string form, string bll, string key, string name, string first)
         {
             Ui.Run(() =>
             {
                 using (Editor e = new Editor(form, bll))
                 {
-                    string seeded = e.Rows().Rows[0][key].ToString().Trim();
+                    Assert.Empty(e.Rows().Rows);
+                    e.Click("btnMoi");
+                    Assert.Equal(first, e.Get<TextBox>("txtMa").Text);
+                    e.Type("txtTen", "Tên đầu");
+                    e.Click("btnLuu");
+                    e.NoErrors();
+
                     e.Click("btnMoi");
                     string code = e.Get<TextBox>("txtMa").Text;
                     e.NoErrors();
@@ -82,7 +110,7 @@ namespace GalnoTix.Tests
 
                     e.Select(key, code);
                     e.Click("btnSua");
-                    e.Type("txtMa", seeded);
+                    e.Type("txtMa", first);
                     e.Click("btnLuu");
                     Assert.Contains("đã tồn tại", e.Dialogs.Texts.Single());
                     e.Dialogs.Texts.Clear();
@@ -92,10 +120,14 @@ namespace GalnoTix.Tests
                     e.NoErrors();
                     Assert.Equal("Tên đã sửa", e.Row(key, code)[name].ToString());
 
-                    e.Select(key, code);
-                    e.Click("btnXoa");
-                    Assert.Single(e.Dialogs.Texts);
-                    Assert.Null(e.Row(key, code));
+                    foreach (string c in new[] { code, first })
+                    {
+                        e.Select(key, c);
+                        e.Click("btnXoa");
+                        Assert.Single(e.Dialogs.Texts);
+                        e.Dialogs.Texts.Clear();
+                        Assert.Null(e.Row(key, c));
+                    }
                     e.Click("btnThoat");
                 }
             });

@@ -47,6 +47,13 @@ namespace GalnoTix.Tests
             return true;
         }
 
+        /// <summary>frmThamSoHeThong: the unit code typed into its box, then Lưu.</summary>
+        private static bool SaveUnitAsTyped(Form f, string unit)
+        {
+            Ui.Find<TextBox>(f, "txtMaDonVi").Text = unit;
+            return Click(f, "btnLuu");
+        }
+
         private static int Students()
         {
             using (SqlConnection cn = new SqlConnection(AppVariable.g_strConnection_VEMIS_Student))
@@ -162,14 +169,22 @@ namespace GalnoTix.Tests
                 cn.Open();
                 cmd.ExecuteNonQuery();
             }
+            bool sameUnit = true;
             Ui.Run(() =>
             {
-                using (Dialogs d = new Dialogs(f => PickUnitAndSave(f, "01002001") || (f is frmConnect && Click(f, "btnConnect"))))
+                using (Dialogs d = new Dialogs(f => (sameUnit && f is frmThamSoHeThong && SaveUnitAsTyped(f, "01001001 "))
+                    || PickUnitAndSave(f, "01002001") || (f is frmConnect && Click(f, "btnConnect"))))
                 using (frmMainSystem main = new frmMainSystem())
                 {
                     main.Show();
                     Application.DoEvents();
                     ToolStripMenuItem system = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First();
+                    system.DropDownItems["mnuThamSo"].PerformClick();
+                    Assert.Equal(new[] { "Lưu lại thành công!" }, d.Texts);
+                    Assert.Equal(1, Students());
+
+                    sameUnit = false;
+                    d.Texts.Clear();
                     system.DropDownItems["mnuThamSo"].PerformClick();
                     Assert.Equal("01002001", AppVariable.g_strMaDonViSuDung);
                     Assert.Equal(0, Students());
