@@ -46,8 +46,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                return objClass.CheckIDExitsInDB(strID);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                return objDm_BanhocDAO.CheckIDExitsInDB(strID);
             }
             catch (Exception exp)
             {
@@ -59,8 +59,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                objClass.Create(objDm_Banhoc);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                objDm_BanhocDAO.Create(objDm_Banhoc);
             }
             catch (Exception exp)
             {
@@ -71,8 +71,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                objClass.Update(objDm_Banhoc);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                objDm_BanhocDAO.Update(objDm_Banhoc);
             }
             catch (Exception exp)
             {
@@ -83,8 +83,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                objClass.Delete(objDm_Banhoc);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                objDm_BanhocDAO.Delete(objDm_Banhoc);
             }
             catch (Exception exp)
             {
@@ -95,8 +95,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                objClass.Delete(strIDEntity);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                objDm_BanhocDAO.Delete(strIDEntity);
             }
             catch (Exception exp)
             {
@@ -111,8 +111,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                return objClass.SelectAllEntity(strFilterExp);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                return objDm_BanhocDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception exp)
             {
@@ -123,8 +123,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                return objClass.SelectOnlyOneEntityByID(strIDEntity);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                return objDm_BanhocDAO.SelectOnlyOneEntityByID(strIDEntity);
             }
             catch (Exception exp)
             {
@@ -135,8 +135,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_BanhocDAO objClass = new DAL.Dm_BanhocDAO(this.ConnectionString);
-                return objClass.Load_Items_Into_List(strFilterExp);
+                DAL.Dm_BanhocDAO objDm_BanhocDAO = new DAL.Dm_BanhocDAO(this.ConnectionString);
+                return objDm_BanhocDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception exp)
             {

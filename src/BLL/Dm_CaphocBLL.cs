@@ -54,9 +54,9 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-                Dm_CaphocDAO objDm_Caphoc = new Dm_CaphocDAO(ConnectionString);
+                Dm_CaphocDAO objDm_CaphocDAO = new Dm_CaphocDAO(ConnectionString);
                 // The DAO count is returned as is; treat any value above zero as "already exists".
-                return objDm_Caphoc.CheckIDExitsInDB(strID);
+                return objDm_CaphocDAO.CheckIDExitsInDB(strID);
 			}
 			catch (Exception ex)
 			{

@@ -56,8 +56,8 @@ namespace GalnoTix.BLL
             {
                 // Each call builds a fresh DAO on this object's connection string, so the BLL
                 // keeps no state between calls.
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
-                return objAppVersion.CheckIDExitsInDB(strID);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
+                return objDm_CaptruongDAO.CheckIDExitsInDB(strID);
             }
             catch (Exception ex)
             {
@@ -70,8 +70,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
-                objAppVersion.Create(objDm_Captruong);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
+                objDm_CaptruongDAO.Create(objDm_Captruong);
             }
             catch (Exception ex)
             {
@@ -84,8 +84,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
-                objAppVersion.Update(objDm_Captruong);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
+                objDm_CaptruongDAO.Update(objDm_Captruong);
             }
             catch (Exception ex)
             {
@@ -97,10 +97,10 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
                 // The flag is passed through unchanged; which values mean insert or update is
                 // decided by the stored procedure.
-                objAppVersion.Create_Update(objDm_Captruong, IsAddEdit);
+                objDm_CaptruongDAO.Create_Update(objDm_Captruong, IsAddEdit);
             }
             catch (Exception ex)
             {
@@ -112,8 +112,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
-                objAppVersion.Delete(objDm_Captruong);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
+                objDm_CaptruongDAO.Delete(objDm_Captruong);
             }
             catch (Exception ex)
             {
@@ -125,8 +125,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
-                objAppVersion.Delete(strIDEntity);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
+                objDm_CaptruongDAO.Delete(strIDEntity);
             }
             catch (Exception ex)
             {
@@ -141,10 +141,10 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
                 // The filter text goes to the stored procedure as is; callers must build it
                 // themselves and escape any quotes in it.
-                return objAppVersion.SelectAllEntity(strFilterExp);
+                return objDm_CaptruongDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception ex)
             {
@@ -159,10 +159,10 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
                 // When no row matches, the result is an empty entity rather than null, so callers
                 // must test its Id.
-                return objAppVersion.SelectOnlyOneEntityByID(strIDEntity);
+                return objDm_CaptruongDAO.SelectOnlyOneEntityByID(strIDEntity);
             }
             catch (Exception ex)
             {
@@ -177,8 +177,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                Dm_CaptruongDAO objAppVersion = new Dm_CaptruongDAO(base.ConnectionString);
-                return objAppVersion.Load_Items_Into_List(strFilterExp);
+                Dm_CaptruongDAO objDm_CaptruongDAO = new Dm_CaptruongDAO(base.ConnectionString);
+                return objDm_CaptruongDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception ex)
             {

@@ -52,8 +52,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_Chitietbanhoc = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
-                return objDm_Chitietbanhoc.CheckIDExitsInDB(strID1, strID2);
+                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_ChitietbanhocDAO = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
+                return objDm_ChitietbanhocDAO.CheckIDExitsInDB(strID1, strID2);
             }
             catch (Exception ex)
             {
@@ -127,8 +127,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_Chitietbanhoc = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
-                objDm_Chitietbanhoc.Delete(strID1, strID2);
+                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_ChitietbanhocDAO = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
+                objDm_ChitietbanhocDAO.Delete(strID1, strID2);
             }
             catch (Exception ex)
             {
@@ -140,8 +140,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_Chitietbanhoc = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
-                return objDm_Chitietbanhoc.SelectAllEntity(strFilterExp);
+                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_ChitietbanhocDAO = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
+                return objDm_ChitietbanhocDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception ex)
             {
@@ -155,8 +155,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_Chitietbanhoc = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
-                return objDm_Chitietbanhoc.SelectOnlyOneEntityByID(strID1, strID2);
+                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_ChitietbanhocDAO = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
+                return objDm_ChitietbanhocDAO.SelectOnlyOneEntityByID(strID1, strID2);
             }
             catch (Exception ex)
             {
@@ -171,8 +171,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_Chitietbanhoc = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
-                return objDm_Chitietbanhoc.Load_Items_Into_List(strFilterExp);
+                GalnoTix.DAL.Dm_ChitietbanhocDAO objDm_ChitietbanhocDAO = new GalnoTix.DAL.Dm_ChitietbanhocDAO(this.ConnectionString);
+                return objDm_ChitietbanhocDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception ex)
             {

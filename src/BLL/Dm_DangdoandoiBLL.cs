@@ -44,8 +44,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_Dangdoandoi = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
-                return objDm_Dangdoandoi.CheckIDExitsInDB(strID);
+                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_DangdoandoiDAO = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
+                return objDm_DangdoandoiDAO.CheckIDExitsInDB(strID);
             }
             catch (Exception ex)
             {
@@ -119,8 +119,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_Dangdoandoi = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
-                objDm_Dangdoandoi.Delete(strIDEntity);
+                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_DangdoandoiDAO = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
+                objDm_DangdoandoiDAO.Delete(strIDEntity);
             }
             catch (Exception ex)
             {
@@ -136,8 +136,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_Dangdoandoi = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
-                return objDm_Dangdoandoi.SelectAllEntity(strFilterExp);
+                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_DangdoandoiDAO = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
+                return objDm_DangdoandoiDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception ex)
             {
@@ -151,8 +151,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_Dangdoandoi = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
-                return objDm_Dangdoandoi.SelectOnlyOneEntityByID(strIDEntity);
+                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_DangdoandoiDAO = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
+                return objDm_DangdoandoiDAO.SelectOnlyOneEntityByID(strIDEntity);
             }
             catch (Exception ex)
             {
@@ -167,8 +167,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_Dangdoandoi = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
-                return objDm_Dangdoandoi.Load_Items_Into_List(strFilterExp);
+                GalnoTix.DAL.Dm_DangdoandoiDAO objDm_DangdoandoiDAO = new GalnoTix.DAL.Dm_DangdoandoiDAO(this.ConnectionString);
+                return objDm_DangdoandoiDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception ex)
             {

@@ -57,10 +57,10 @@ namespace GalnoTix.BLL
 			{
                 // A new DAO per call, each opening its own connection, so no state is shared
                 // between calls.
-                Dm_DienuudaiDAO objDm_Dienuudai = new Dm_DienuudaiDAO(ConnectionString);
+                Dm_DienuudaiDAO objDm_DienuudaiDAO = new Dm_DienuudaiDAO(ConnectionString);
                 // Passes the row count through unchanged, so any value above zero means the id
                 // already exists.
-                return objDm_Dienuudai.CheckIDExitsInDB(strID);
+                return objDm_DienuudaiDAO.CheckIDExitsInDB(strID);
 			}
 			catch (Exception ex)
 			{

@@ -45,8 +45,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                return objClass.CheckIDExitsInDB(strID);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                return objDm_LoailopnhoDAO.CheckIDExitsInDB(strID);
             }
             catch (Exception exp)
             {
@@ -58,8 +58,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                objClass.Create(objDm_Loailopnho);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                objDm_LoailopnhoDAO.Create(objDm_Loailopnho);
             }
             catch (Exception exp)
             {
@@ -70,8 +70,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                objClass.Update(objDm_Loailopnho);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                objDm_LoailopnhoDAO.Update(objDm_Loailopnho);
             }
             catch (Exception exp)
             {
@@ -85,8 +85,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                objClass.Create_Update(objDm_Loailopnho, IsAddEdit);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                objDm_LoailopnhoDAO.Create_Update(objDm_Loailopnho, IsAddEdit);
             }
             catch (Exception exp)
             {
@@ -97,8 +97,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                objClass.Delete(objDm_Loailopnho);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                objDm_LoailopnhoDAO.Delete(objDm_Loailopnho);
             }
             catch (Exception exp)
             {
@@ -112,8 +112,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                objClass.Delete(strIDEntity);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                objDm_LoailopnhoDAO.Delete(strIDEntity);
             }
             catch (Exception exp)
             {
@@ -125,8 +125,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                return objClass.SelectAllEntity(strFilterExp);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                return objDm_LoailopnhoDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception exp)
             {
@@ -137,8 +137,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                return objClass.SelectOnlyOneEntityByID(strIDEntity);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                return objDm_LoailopnhoDAO.SelectOnlyOneEntityByID(strIDEntity);
             }
             catch (Exception exp)
             {
@@ -149,8 +149,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_LoailopnhoDAO objClass = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
-                return objClass.Load_Items_Into_List(strFilterExp);
+                DAL.Dm_LoailopnhoDAO objDm_LoailopnhoDAO = new DAL.Dm_LoailopnhoDAO(this.ConnectionString);
+                return objDm_LoailopnhoDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception exp)
             {

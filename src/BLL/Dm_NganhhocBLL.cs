@@ -46,9 +46,9 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
 				// Passes through the row count from the DAO: 0 when the code is unused.
-				return objForm.CheckIDExitsInDB(strID);
+				return objDm_NganhhocDAO.CheckIDExitsInDB(strID);
 			}
 
 			catch(Exception ex)
@@ -59,8 +59,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				objForm.Create(objDm_Nganhhoc);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				objDm_NganhhocDAO.Create(objDm_Nganhhoc);
 			}
 
 			catch(Exception ex)
@@ -71,8 +71,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				objForm.Update(objDm_Nganhhoc);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				objDm_NganhhocDAO.Update(objDm_Nganhhoc);
 			}
 
 			catch(Exception ex)
@@ -82,8 +82,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				objForm.Create_Update(objDm_Nganhhoc,IsAddEdit);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				objDm_NganhhocDAO.Create_Update(objDm_Nganhhoc,IsAddEdit);
 			}
 
 			catch(Exception ex)
@@ -93,8 +93,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				objForm.Delete(objDm_Nganhhoc);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				objDm_NganhhocDAO.Delete(objDm_Nganhhoc);
 			}
 
 			catch(Exception ex)
@@ -105,8 +105,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				objForm.Delete(strIDEntity);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				objDm_NganhhocDAO.Delete(strIDEntity);
 			}
 
 			catch(Exception ex)
@@ -117,8 +117,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				return objForm.SelectAllEntity(strFilterExp);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				return objDm_NganhhocDAO.SelectAllEntity(strFilterExp);
 			}
 
 			catch(Exception ex)
@@ -129,8 +129,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);				
-				return objForm.SelectOnlyOneEntityByID(strIDEntity);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);				
+				return objDm_NganhhocDAO.SelectOnlyOneEntityByID(strIDEntity);
 			}
 
 			catch(Exception ex)
@@ -141,8 +141,8 @@ namespace GalnoTix.BLL
 		{
 			try
 			{
-				Dm_NganhhocDAO objForm = new Dm_NganhhocDAO(this.ConnectionString);
-				return objForm.Load_Items_Into_List(strFilterExp);
+				Dm_NganhhocDAO objDm_NganhhocDAO = new Dm_NganhhocDAO(this.ConnectionString);
+				return objDm_NganhhocDAO.Load_Items_Into_List(strFilterExp);
 			}
 			catch(Exception ex)
 			{throw ex;}

@@ -54,8 +54,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                return objClass.CheckIDExitsInDB(strID);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                return objDm_PhuongxaDAO.CheckIDExitsInDB(strID);
             }
             catch (Exception exp)
             {
@@ -67,8 +67,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                objClass.Create(objDm_Phuongxa);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                objDm_PhuongxaDAO.Create(objDm_Phuongxa);
             }
             catch (Exception exp)
             {
@@ -79,8 +79,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                objClass.Update(objDm_Phuongxa);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                objDm_PhuongxaDAO.Update(objDm_Phuongxa);
             }
             catch (Exception exp)
             {
@@ -91,8 +91,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                objClass.Create_Update(objDm_Phuongxa, IsAddEdit);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                objDm_PhuongxaDAO.Create_Update(objDm_Phuongxa, IsAddEdit);
             }
             catch (Exception exp)
             {
@@ -103,8 +103,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                objClass.Delete(objDm_Phuongxa);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                objDm_PhuongxaDAO.Delete(objDm_Phuongxa);
             }
             catch (Exception exp)
             {
@@ -118,8 +118,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                objClass.Delete(strID1, strID2, strID3);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                objDm_PhuongxaDAO.Delete(strID1, strID2, strID3);
             }
             catch (Exception exp)
             {
@@ -131,8 +131,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                return objClass.SelectAllEntity(strFilterExp);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                return objDm_PhuongxaDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception exp)
             {
@@ -146,8 +146,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                return objClass.SelectOnlyOneEntityByID(strID1, strID2, strID3);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                return objDm_PhuongxaDAO.SelectOnlyOneEntityByID(strID1, strID2, strID3);
             }
             catch (Exception exp)
             {
@@ -161,8 +161,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_PhuongxaDAO objClass = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
-                return objClass.Load_Items_Into_List(strFilterExp);
+                DAL.Dm_PhuongxaDAO objDm_PhuongxaDAO = new DAL.Dm_PhuongxaDAO(this.ConnectionString);
+                return objDm_PhuongxaDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception exp)
             {

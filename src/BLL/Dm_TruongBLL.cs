@@ -79,8 +79,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                return objClass.CheckIDExitsInDB(strID);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                return objDm_TruongDAO.CheckIDExitsInDB(strID);
             }
             catch (Exception exp)
             {
@@ -92,8 +92,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                objClass.Create(objDm_Truong);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                objDm_TruongDAO.Create(objDm_Truong);
             }
             catch (Exception exp)
             {
@@ -104,8 +104,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                objClass.Update(objDm_Truong);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                objDm_TruongDAO.Update(objDm_Truong);
             }
             catch (Exception exp)
             {
@@ -119,8 +119,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                objClass.Create_Update(objDm_Truong, IsAddEdit);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                objDm_TruongDAO.Create_Update(objDm_Truong, IsAddEdit);
             }
             catch (Exception exp)
             {
@@ -131,8 +131,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                objClass.Delete(objDm_Truong);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                objDm_TruongDAO.Delete(objDm_Truong);
             }
             catch (Exception exp)
             {
@@ -143,8 +143,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                objClass.Delete(strIDEntity);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                objDm_TruongDAO.Delete(strIDEntity);
             }
             catch (Exception exp)
             {
@@ -159,8 +159,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                return objClass.SelectAllEntity(strFilterExp);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                return objDm_TruongDAO.SelectAllEntity(strFilterExp);
             }
             catch (Exception exp)
             {
@@ -171,8 +171,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                return objClass.SelectOnlyOneEntityByID(strIDEntity);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                return objDm_TruongDAO.SelectOnlyOneEntityByID(strIDEntity);
             }
             catch (Exception exp)
             {
@@ -183,8 +183,8 @@ namespace GalnoTix.BLL
         {
             try
             {
-                DAL.Dm_TruongDAO objClass = new DAL.Dm_TruongDAO(this.ConnectionString);
-                return objClass.Load_Items_Into_List(strFilterExp);
+                DAL.Dm_TruongDAO objDm_TruongDAO = new DAL.Dm_TruongDAO(this.ConnectionString);
+                return objDm_TruongDAO.Load_Items_Into_List(strFilterExp);
             }
             catch (Exception exp)
             {
