@@ -487,15 +487,15 @@ namespace GalnoTix.GUI
         {
             try
             {
-                Thamsohethong objThamSoHeThongBLL = new Thamsohethong();
-                objThamSoHeThongBLL.Donvisudungid = txtMaDonVi.Text.Trim();
-                objThamSoHeThongBLL.Tendonvisudung = txtTenDonVi.Text.Trim();
+                Thamsohethong objThamSoHeThong = new Thamsohethong();
+                objThamSoHeThong.Donvisudungid = txtMaDonVi.Text.Trim();
+                objThamSoHeThong.Tendonvisudung = txtTenDonVi.Text.Trim();
                 // SelectedValue is null when a list has no items, and ToString then throws. The
                 // catch turns this into an error message and a null result.
-                objThamSoHeThongBLL.Namhocid = cbNamHocHienThoi.SelectedValue.ToString().Trim();
-                objThamSoHeThongBLL.Hockyid = cbHocKy.SelectedValue.ToString().Trim();
-                objThamSoHeThongBLL.Maychu = txtMayChu.Text.Trim();
-                return objThamSoHeThongBLL;
+                objThamSoHeThong.Namhocid = cbNamHocHienThoi.SelectedValue.ToString().Trim();
+                objThamSoHeThong.Hockyid = cbHocKy.SelectedValue.ToString().Trim();
+                objThamSoHeThong.Maychu = txtMayChu.Text.Trim();
+                return objThamSoHeThong;
             }
             catch (Exception ex)
             {
