@@ -76,7 +76,7 @@ namespace GalnoTix.Tests
         [InlineData("frmChucVuDoanThe", "Dm_ChucvudoantheBLL")]
         [InlineData("frmChucVuLop", "Dm_ChucvulopBLL")]
         [InlineData("frmChuyenCan", "Dm_ChuyencanBLL")]
-        public void Part1(string form, string bll) { AddEditDelete(form, bll); }
+        public void EditorsBuoiHocToChuyenCan(string form, string bll) { AddEditDelete(form, bll); }
 
         [Theory]
         [InlineData("frmDangDoanDoi", "Dm_DangdoandoiBLL")]
@@ -87,7 +87,7 @@ namespace GalnoTix.Tests
         [InlineData("frmDienUuTien", "Dm_DienuutienBLL")]
         [InlineData("frmDoTuoiHocSinh", "Dm_DotuoihocsinhBLL")]
         [InlineData("frmHangTruong", "Dm_HangtruongBLL")]
-        public void Part2(string form, string bll) { AddEditDelete(form, bll); }
+        public void EditorsDangDoanDoiToHangTruong(string form, string bll) { AddEditDelete(form, bll); }
 
         [Theory]
         [InlineData("frmHanhKiemTieuHoc", "Dm_HanhkiemtieuhocBLL")]
@@ -98,7 +98,7 @@ namespace GalnoTix.Tests
         [InlineData("frmKhoiLop", "Dm_KhoilopBLL")]
         [InlineData("frmKhuyetTat", "Dm_KhuyettatBLL")]
         [InlineData("frmKyBaoCao", "Dm_KybaocaoBLL")]
-        public void Part3(string form, string bll) { AddEditDelete(form, bll); }
+        public void EditorsHanhKiemTieuHocToKyBaoCao(string form, string bll) { AddEditDelete(form, bll); }
 
         [Theory]
         [InlineData("frmKyThi", "Dm_KythiBLL")]
@@ -109,7 +109,7 @@ namespace GalnoTix.Tests
         [InlineData("frmLopDacBiet", "Dm_LopdacbietBLL")]
         [InlineData("frmMonHoc", "Dm_MonhocBLL")]
         [InlineData("frmMonHocNghePhoThong", "Dm_MonhocnghephothongBLL")]
-        public void Part4(string form, string bll) { AddEditDelete(form, bll); }
+        public void EditorsKyThiToMonHocNghePhoThong(string form, string bll) { AddEditDelete(form, bll); }
 
         [Theory]
         [InlineData("frmNangKhieu", "Dm_NangkhieuBLL")]
@@ -120,7 +120,7 @@ namespace GalnoTix.Tests
         [InlineData("frmQuanHeGiaDinh", "Dm_QuanhegiadinhBLL")]
         [InlineData("frmThiLuc", "Dm_ThilucBLL")]
         [InlineData("frmTinhTrangHocSinh", "Dm_TinhtranghocsinhBLL")]
-        public void Part5(string form, string bll) { AddEditDelete(form, bll); }
+        public void EditorsNangKhieuToTinhTrangHocSinh(string form, string bll) { AddEditDelete(form, bll); }
 
         [Theory]
         [InlineData("frmTinhTrangHonNhan", "Dm_TinhtranghonnhanBLL")]
@@ -130,6 +130,6 @@ namespace GalnoTix.Tests
         [InlineData("frmXepLoaiTotNghiep", "Dm_XeploaitotnghiepBLL")]
         [InlineData("frmBanHoc", "Dm_BanhocBLL")]
         [InlineData("frmNamHoc", "Dm_NamhocBLL")]
-        public void Part6(string form, string bll) { AddEditDelete(form, bll); }
+        public void EditorsTinhTrangHonNhanToXepLoaiTotNghiepBanHocNamHoc(string form, string bll) { AddEditDelete(form, bll); }
     }
 }
