@@ -65,7 +65,7 @@ namespace GalnoTix
                     if (bArgsLogin && args.Length > 0)
                     {
                         AppVariable.g_strKieuDangNhap = "Đăng nhập qua VEMIS_Launcher";
-                        AppVariable.g_strUsername = args[0].ToString();
+                        AppVariable.g_strUsername = args[0];
                     }
                     else
                     {

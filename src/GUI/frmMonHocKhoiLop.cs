@@ -206,7 +206,7 @@ namespace GalnoTix.GUI
                         // In grade "09", subjects "25" and "26" may not be saved with term "03";
                         // DisplayEntity and txtMonHoc_Leave show the matching warning text for
                         // these two codes.
-                        if ((m_fNewEdit == "N" || m_fNewEdit == "E") && (txtMa.Text.ToString().Trim() == "25" || txtMa.Text.ToString().Trim() == "26") && cbChonHocKy.SelectedValue.ToString() == "03")
+                        if ((m_fNewEdit == "N" || m_fNewEdit == "E") && (txtMa.Text.Trim() == "25" || txtMa.Text.Trim() == "26") && cbChonHocKy.SelectedValue.ToString() == "03")
                         {
                             MessageBox.Show("Môn học chỉ được đăng ký trong một học kỳ...");
                             return;
@@ -485,7 +485,7 @@ namespace GalnoTix.GUI
                 lbThongBaoThem.Text = "";
                 if (strKhoiLop == "09")
                 {
-                    if (txtMa.Text.ToString().Trim() == "25" || txtMa.Text.ToString().Trim() == "26")
+                    if (txtMa.Text.Trim() == "25" || txtMa.Text.Trim() == "26")
                     {
                         lbThongBaoThem.Text = "Môn học này không đăng ký học cả năm";
                     }
@@ -577,7 +577,7 @@ namespace GalnoTix.GUI
                     lbThongBaoThem.Text = "";
                     if (strKhoiLop == "09")
                     {
-                        if (txtMa.Text.ToString().Trim() == "25" || txtMa.Text.ToString().Trim() == "26")
+                        if (txtMa.Text.Trim() == "25" || txtMa.Text.Trim() == "26")
                         {
                             lbThongBaoThem.Text = "Môn học này không đăng ký học cả năm";
                         }

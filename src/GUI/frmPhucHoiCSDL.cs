@@ -96,7 +96,7 @@ namespace GalnoTix.GUI
 
             foreach (TreeNode module in this.trvModules.Nodes[0].Nodes)
             {
-                if (Convert.ToBoolean(module.Checked) == true)
+                if (module.Checked)
                 {
                     lsModuleNames.Add(module.Tag.ToString());                    
                 }
@@ -380,15 +380,15 @@ namespace GalnoTix.GUI
                                 // VEMIS_Student at position 7. A match at position 0 is ignored.
                                 // A file is restored only into the longest selected name found
                                 // in its file name.
-                                index = arrayBackupDBFilename[i].IndexOf(lsModuleNames[j].ToString());
-                                if (index > 0 && lsModuleNames[j].ToString() == FindModuleForBackup(arrayBackupDBFilename[i]))
+                                index = arrayBackupDBFilename[i].IndexOf(lsModuleNames[j]);
+                                if (index > 0 && lsModuleNames[j] == FindModuleForBackup(arrayBackupDBFilename[i]))
                                 {
                                     // Connections to the target database are locked before the
                                     // restore. A restore that replaces a database needs it free of
                                     // other sessions.
-                                    CommonTable.KhoaKetNoiCSDL(lsModuleNames[j].ToString());
+                                    CommonTable.KhoaKetNoiCSDL(lsModuleNames[j]);
 
-                                    RestoreDatabase(lsModuleNames[j].ToString(), arrayBackupDBFilename[i].ToString());
+                                    RestoreDatabase(lsModuleNames[j], arrayBackupDBFilename[i]);
                                 }
                             }
                         }
@@ -477,12 +477,12 @@ namespace GalnoTix.GUI
                             int index = 0;
                             for (int j = 0; j < lsModuleNames.Count; j++)
                             {
-                                index = arrayBackupDBFilename[i].IndexOf(lsModuleNames[j].ToString());
-                                if (index > 0 && lsModuleNames[j].ToString() == FindModuleForBackup(arrayBackupDBFilename[i]))
+                                index = arrayBackupDBFilename[i].IndexOf(lsModuleNames[j]);
+                                if (index > 0 && lsModuleNames[j] == FindModuleForBackup(arrayBackupDBFilename[i]))
                                 {
-                                    CommonTable.KhoaKetNoiCSDL(lsModuleNames[j].ToString());
+                                    CommonTable.KhoaKetNoiCSDL(lsModuleNames[j]);
 
-                                    RestoreDatabase(lsModuleNames[j].ToString(), arrayBackupDBFilename[i].ToString());
+                                    RestoreDatabase(lsModuleNames[j], arrayBackupDBFilename[i]);
                                 }
                             }
                         }

@@ -81,7 +81,7 @@ namespace GalnoTix.GUI
             {
                 for (int m = 0; m < lsModuleNames.Count; m++)
                 {
-                    string strDatabaseName = lsModuleNames[m].ToString();
+                    string strDatabaseName = lsModuleNames[m];
                     Backup dbBackup = new Backup();
                     try
                     {
@@ -107,7 +107,7 @@ namespace GalnoTix.GUI
                         // For folder F\ this gives F\dd.MM.yyyy_VEMIS_Student.bak. An existing
                         // file of that name gets the new backup set.
                         BackupDeviceItem dbBackupDeviceItem = new BackupDeviceItem(strPrefixBackupFileName
-                            + lsModuleNames[m].ToString() + ".bak", DeviceType.File);
+                            + lsModuleNames[m] + ".bak", DeviceType.File);
                         dbBackup.Devices.Add(dbBackupDeviceItem);
                         // The bar restarts at 0 for each database and is hidden after it.
                         progBar.Visible = true;
