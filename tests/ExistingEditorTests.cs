@@ -110,6 +110,7 @@ namespace GalnoTix.Tests
 
                     e.Select(key, code);
                     e.Click("btnSua");
+                    Assert.True(e.Get<TextBox>("txtMa").ReadOnly);
                     e.Type("txtMa", first);
                     e.Click("btnLuu");
                     Assert.Contains("đã tồn tại", e.Dialogs.Texts.Single());
