@@ -46,6 +46,7 @@ namespace GalnoTix.Tests
                     e.Click("btnBoQua");
                     Assert.Equal("Tên thử", e.Get<TextBox>("txtTen").Text);
                     e.Click("btnSua");
+                    Assert.True(e.Get<TextBox>("txtMa").ReadOnly);
                     e.Type("txtTen", "Tên đã sửa");
                     e.Click("btnLuu");
                     e.NoErrors();

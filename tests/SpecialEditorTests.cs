@@ -246,6 +246,7 @@ namespace GalnoTix.Tests
 
                     e.Select("Truongid", "SET01");
                     e.Click("btnSua");
+                    Assert.True(e.Get<TextBox>("txtMa").ReadOnly);
                     e.Type("txtTen", "Trường SE đã sửa");
                     e.Click("btnLuu");
                     e.NoErrors();

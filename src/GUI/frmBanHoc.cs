@@ -397,7 +397,8 @@ namespace GalnoTix.GUI
             {
                 m_fNewEdit = "E";
                 SetEnabledControl(true);
-                this.ActiveControl = txtMa;
+                txtMa.ReadOnly = true;
+                this.ActiveControl = txtTen;
             }
             else
             {
@@ -479,8 +480,8 @@ namespace GalnoTix.GUI
             try
             {
                 Dm_Banhoc objEntiti = new Dm_Banhoc();
-                // In edit mode the key always comes from the selected row, not from txtMa, so a
-                // changed code in the text box is not saved as the key.
+                // In edit mode the key always comes from the selected row, not from txtMa, which
+                // Sửa makes read-only.
                 if (m_fNewEdit == "N") objEntiti.Banhocid = txtMa.Text.Trim();
                 else objEntiti.Banhocid = m_sCurrentID;
                 objEntiti.Tenbanhoc = txtTen.Text.Trim();

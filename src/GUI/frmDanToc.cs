@@ -463,7 +463,8 @@ namespace GalnoTix.GUI
             {
                 this.m_fNewEdit = "E";
                 this.SetEnabledControl(true);
-                this.ActiveControl = this.txtMa;
+                this.txtMa.ReadOnly = true;
+                this.ActiveControl = this.txtTen;
             }
             else
             {

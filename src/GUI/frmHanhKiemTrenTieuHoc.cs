@@ -390,7 +390,8 @@ namespace GalnoTix.GUI
             {
                 m_fNewEdit = "E";
                 SetEnabledControl(true);
-                this.ActiveControl = txtMa;
+                txtMa.ReadOnly = true;
+                this.ActiveControl = txtTen;
             }
             else
             {
@@ -472,8 +473,8 @@ namespace GalnoTix.GUI
             try
             {
                 Dm_Hanhkiemtrentieuhoc objEntiti = new Dm_Hanhkiemtrentieuhoc();
-                // In edit mode the key always comes from the selected row, not from txtMa, so a
-                // changed code in the text box is not saved as the key.
+                // In edit mode the key always comes from the selected row, not from txtMa, which
+                // Sửa makes read-only.
                 if (m_fNewEdit == "N") objEntiti.Hanhkiemtrentieuhocid = txtMa.Text.Trim();
                 else objEntiti.Hanhkiemtrentieuhocid = m_sCurrentID;
                 objEntiti.Tenhanhkiemtrentieuhoc = txtTen.Text.Trim();

@@ -136,7 +136,8 @@ namespace GalnoTix.GUI
 			{
 				this.m_fNewEdit = "E";
 				this.SetEnabledControl(true);
-				base.ActiveControl = this.txtMa;
+				this.txtMa.ReadOnly = true;
+				base.ActiveControl = this.txtTen;
 			}
 			else
 			{

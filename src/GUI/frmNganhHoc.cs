@@ -387,7 +387,8 @@ namespace GalnoTix.GUI
             {
                 m_fNewEdit = "E";
                 SetEnabledControl(true);
-                this.ActiveControl = txtMa;
+                txtMa.ReadOnly = true;
+                this.ActiveControl = txtTen;
             }
             else
             {

@@ -394,7 +394,8 @@ namespace GalnoTix.GUI
             {
                 m_fNewEdit = "E";
                 SetEnabledControl(true);
-                this.ActiveControl = txtMa;
+                txtMa.ReadOnly = true;
+                this.ActiveControl = txtTen;
             }
             else
             {
@@ -476,8 +477,8 @@ namespace GalnoTix.GUI
             try
             {
                 Dm_Ngaytrongtuan objEntiti = new Dm_Ngaytrongtuan();
-                // In edit mode the key always comes from the selected row, not from txtMa, so a
-                // changed code in the text box is not saved as the key.
+                // In edit mode the key always comes from the selected row, not from txtMa, which
+                // Sửa makes read-only.
                 if (m_fNewEdit == "N") objEntiti.Ngaytrongtuanid = txtMa.Text.Trim();
                 else objEntiti.Ngaytrongtuanid = m_sCurrentID;
                 objEntiti.Tenngaytrongtuan = txtTen.Text.Trim();

@@ -164,7 +164,8 @@ namespace GalnoTix.GUI
             {
                 strNewEdit = "E";
                 SetEnabledControl(true);
-                this.ActiveControl = txtMa;
+                txtMa.ReadOnly = true;
+                this.ActiveControl = txtTen;
             }
             else
             {

@@ -1022,7 +1022,8 @@ namespace GalnoTix.GUI
             if (m_sCurrentID.Trim() == "") return;
             m_fNewEdit = "E";
             SetEnabledControl(true);
-            this.ActiveControl = txtMa;
+            txtMa.ReadOnly = true;
+            this.ActiveControl = txtTen;
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
@@ -1093,8 +1094,8 @@ namespace GalnoTix.GUI
                 if (!Parse_Number(txtNamThanhLap, lblNamThanhLap, out fNamthanhlap)) return null;
 
                 Dm_Truong objEntiti = new Dm_Truong();
-                // In edit mode the key always comes from the selected row, not from txtMa, so a
-                // changed code in the text box is not saved as the key.
+                // In edit mode the key always comes from the selected row, not from txtMa, which
+                // Sửa makes read-only.
                 if (m_fNewEdit == "N") objEntiti.Truongid = txtMa.Text.Trim();
                 else objEntiti.Truongid = m_sCurrentID;
                 objEntiti.Tentruong = txtTen.Text.Trim();
